@@ -3,6 +3,8 @@ using UnityEngine;
 
 public partial class Bullet : MonoBehaviour
 {
+    public Vector3 velocity = new Vector3(0, 20, 0);
+    public GameObject explosion;
 
     void Awake()
     {

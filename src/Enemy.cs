@@ -2,6 +2,10 @@ using UnityEngine;
 
 public partial class Enemy : MonoBehaviour
 {
+    public Bullet bulletPrefab;
+    float counter, bulletTimer;
+    int randomLowerRange, randomUpperRange;
+
     // Start is called before the first frame update
     void Start()
     {

@@ -1,6 +1,12 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 public partial class Player : MonoBehaviour{
+	public Bullet bulletPrefab;
+	public List<Camera> cameras = new List<Camera>();
+	public float movementSpeed = 10, bulletTimer = 0.5f;
+	float counter;
+	int camera_counter = 1;
 	
 	void Start()
     {
