@@ -33,7 +33,7 @@ public partial class Bullet : MonoBehaviour
     // Handling Collisions with other objects
     void OnCollisionEnter(Collision col){
         // Spawns the explosion before destroying the bullet, since its position is read first.
-        Instantiate (explosion, transform.position, new Quaternion ());
+        Instantiate (explosion, transform.position, Quaternion.identity);
 
         Destroy(gameObject);
     }

@@ -73,8 +73,8 @@ public partial class Player : MonoBehaviour{
 		float x = Input.GetAxis("Horizontal")* 3;
 		float y = Input.GetAxis("Vertical")*3;
 
-		if(Camera.current != null){
-			Camera.current.transform.Translate(new Vector3(x,0,y));
+		if(cameras[3] != null){
+			cameras[3].transform.Translate(new Vector3(x,0,y));
 		}
 	}
 	if(Input.GetKey(KeyCode.Q)){

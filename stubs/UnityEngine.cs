@@ -7,7 +7,10 @@ using System.Reflection;
 namespace UnityEngine;
 
 public enum KeyCode { A, D, LeftArrow, RightArrow, Space, LeftShift, Q }
-public class Quaternion { }
+public class Quaternion
+{
+    public static Quaternion identity = new();
+}
 public class Collision { }
 
 public record struct Vector2(float x, float y)
@@ -88,10 +91,7 @@ public class Transform
     public void Translate(Vector3 translation) => position += translation;
 }
 
-public class Camera : Component
-{
-    public static Camera current => GameObject.scene.SelectMany(g => g.components).OfType<Camera>().FirstOrDefault();
-}
+public class Camera : Component { }
 
 public class GameObject : Object
 {
