@@ -1,7 +1,7 @@
 using UnityEngine;
 
 
-public partial class Bullet : MonoBehaviour
+public class Bullet : MonoBehaviour
 {
     public Vector3 velocity = new Vector3(0, 20, 0);
     public GameObject explosion;

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Enemy : MonoBehaviour
+public class Enemy : MonoBehaviour
 {
     public Bullet bulletPrefab;
     float counter, bulletTimer;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public partial class Player : MonoBehaviour{
+public class Player : MonoBehaviour{
 	public Bullet bulletPrefab;
 	public List<Camera> cameras = new List<Camera>();
 	public float movementSpeed = 10, bulletTimer = 0.5f;
